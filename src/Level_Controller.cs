@@ -236,8 +236,6 @@ public class Level_Controller : MonoBehaviour {
 			level9playerPoint.SetActive(false);
 			level7playerPoint.SetActive(false);
 			level10playerPoint.SetActive(false);}
-		// Level 9 never calls SetActive on level10animals, so that group keeps the state it was
-		// given in the scene.
 		if(PlayerPrefs.GetInt("Levels") == 9){player.transform.position = level9playerPoint.transform.position;
 			player.transform.rotation = level9playerPoint.transform.rotation;
 			GUI_Controller1.time_Limit = 30;
@@ -252,6 +250,7 @@ public class Level_Controller : MonoBehaviour {
 			level7animals.SetActive(false);
 			level8animals.SetActive(false);
 			level9animals.SetActive(true);
+			level10animals.SetActive(false);
 			level2playerPoint.SetActive(false);
 			level3playerPoint.SetActive(false);
 			level4playerPoint.SetActive(false);

@@ -63,11 +63,8 @@ public class duck_flyaway : MonoBehaviour {
 			this.GetComponent<Animation>().Play("groundedDeath");
 
 			Instantiate(blood,player.transform.position,Quaternion.identity);
-			// killed is incremented twice on the frame the duck dies, so each death adds 2 to the
-			// count.
 			GUI_Controller1.killed+=1;
 			this.gameObject.AddComponent<Rigidbody>();
-				GUI_Controller1.killed+=1;
 
 			animstate = false;
 	

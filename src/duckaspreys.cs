@@ -4,7 +4,7 @@ using UnityEngine.UI;//for UI Part
 
 
 /// <summary>
-/// A duck that can be the eagle's prey. It swims a four-waypoint loop until eagleattack.eaglebird
+/// A duck that can be the eagle's prey. It swims a four-waypoint loop until catchingpray.eaglebird
 /// is set, then heads to fdestination.
 /// </summary>
 public class duckaspreys : MonoBehaviour {
@@ -65,7 +65,7 @@ public class duckaspreys : MonoBehaviour {
 					death = true;
 
 
-				} else if (eagleattack.eaglebird == false) {
+				} else if (catchingpray.eaglebird == false) {
 
 				
 
@@ -138,7 +138,7 @@ public class duckaspreys : MonoBehaviour {
 					}
 				}
 				//for target1 end
-			} else if (eagleattack.eaglebird == true) {
+			} else if (catchingpray.eaglebird == true) {
 
 					//y action fdestination 
 					distance = (fdestination.position - transform.position).magnitude;
@@ -146,7 +146,7 @@ public class duckaspreys : MonoBehaviour {
 					// Once the eagle has died the duck plays its death animation and gains a
 					// Rigidbody. This repeats every frame while the duck is over 3 units from
 					// fdestination, adding another Rigidbody each time.
-					if (eagleattack.eagledied) {
+					if (catchingpray.eagledied) {
 					moveSpeed = 20;
 						myTransform.GetComponent<Animation> ().Play ("groundedDeath");
 						this.GetComponent<BoxCollider> ().enabled = false;

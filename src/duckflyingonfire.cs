@@ -61,7 +61,6 @@ public class duckflyingonfire : MonoBehaviour {
 			this.GetComponent<Animation>().Play("groundedDeath");
 
 			Instantiate(blood,player.transform.position,Quaternion.identity);
-			// Here killed is incremented once per death, while duck_flyaway increments it twice.
 			GUI_Controller1.killed+=1;
 			this.gameObject.AddComponent<Rigidbody>();
 
