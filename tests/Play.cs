@@ -13,7 +13,7 @@ public abstract class Play {
 	/// <summary>Stores the level, builds the scene and runs its first frame.</summary>
 	protected void Load(int level) {
 		Engine.Reset();
-		catchingpray.eaglebird = false;
+		catchingpray.eaglebird = catchingpray.eagledied = false;
 		PlayerPrefs.SetInt("Levels", level);
 		controller = Program.Build();
 		Engine.Frame(Frame);
@@ -28,6 +28,14 @@ public abstract class Play {
 	protected static T Find<T>(string name) where T : class { return GameObject.Find(name).GetComponent<T>(); }
 
 	protected static void Shoot(string name) { Engine.Click(GameObject.Find(name)); }
+
+	/// <summary>Shoots bird and checks, a few frames on, that it plays its death and that the round counts kills.</summary>
+	protected static void ShootDead(Component bird, int kills) {
+		Shoot(bird.name);
+		Run(0.1f);
+		Assert.True(Playing(bird, "groundedDeath"));
+		Assert.Equal(kills, GUI_Controller1.killed);
+	}
 
 	protected static bool Playing(Component bird, string clip) { return bird.GetComponent<Animation>().IsPlaying(clip); }
 
