@@ -1,4 +1,3 @@
-using UnityEngine;
 using Xunit;
 
 public class BoatTests : Play {
@@ -8,8 +7,6 @@ public class BoatTests : Play {
 		boatmoving boat = Find<boatmoving>("BOAT_1.4");
 		Assert.Equal(new float[] { 2, 3, 4, 5, 6, 7, 1, 2 }, Numbers(() => boat.number, 8, 200));
 		GUI_Controller1.gamgui = true;
-		Vector3 held = boat.transform.position;
-		Run(1);
-		Assert.Equal(0, (boat.transform.position - held).magnitude);
+		Assert.True(Stays(boat));
 	}
 }

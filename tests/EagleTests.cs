@@ -7,10 +7,8 @@ public class EagleTests : Play {
 	public void Eagle_idles_until_dir_then_dives_and_ends_the_round_3_s_after_its_catch() {
 		LoadLong(9);
 		attackScript eagle = Find<attackScript>("EAGLE2.9");
-		Vector3 start = eagle.transform.position;
-		Run(1);
+		Assert.True(Stays(eagle));
 		Assert.True(Playing(eagle, "idleBranch3"));
-		Assert.Equal(0, (eagle.transform.position - start).magnitude);
 		Shoot("DUCK_1.9");
 		Assert.True(RunUntil(() => Playing(eagle, "catchPrey"), 5));
 		Assert.Equal(25, eagle.moveSpeed);

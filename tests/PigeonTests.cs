@@ -20,9 +20,7 @@ public class PigeonTests : Play {
 	public void Pigeon_on_fire_waits_for_dir_then_flies_its_loop_and_dies_once_shot() {
 		LoadLong(5);
 		pigeononfire pigeon = Find<pigeononfire>("PIGEON_1.5");
-		Vector3 start = pigeon.transform.position;
-		Run(1);
-		Assert.Equal(0, (pigeon.transform.position - start).magnitude);
+		Assert.True(Stays(pigeon));
 		Shoot("PIGEON_3.5");
 		Assert.Equal(new float[] { 2, 3, 4, 1, 2 }, Numbers(() => pigeon.number, 5, 80));
 		ShootDead(pigeon, 2);

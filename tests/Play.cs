@@ -41,6 +41,13 @@ public abstract class Play {
 
 	protected static float Distance(Component a, Component b) { return (a.transform.position - b.transform.position).magnitude; }
 
+	/// <summary>Whether bird stays where it is through a second of frames.</summary>
+	protected static bool Stays(Component bird) {
+		Vector3 start = bird.transform.position;
+		Run(1);
+		return (bird.transform.position - start).magnitude == 0;
+	}
+
 	protected static void Run(float seconds) {
 		for (int frame = 0; frame < Math.Round(seconds / Frame); frame++) Engine.Frame(Frame);
 	}

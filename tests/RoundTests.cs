@@ -24,9 +24,7 @@ public class RoundTests : Play {
 		Run(0.1f);
 		Assert.Equal("Game over", Find<GUI_Controller1>("GUI").resultText.text);
 		Seagull_Script gull = Find<Seagull_Script>("SEAGULL_1.1");
-		Vector3 held = gull.transform.position;
-		Run(1);
-		Assert.Equal(0, (gull.transform.position - held).magnitude);
+		Assert.True(Stays(gull));
 		Assert.True(Playing(gull, "idle1"));
 	}
 

@@ -17,9 +17,7 @@ public class SeagullTests : Play {
 	public void Flying_seagull_waits_for_dir_then_flies_waits_and_glides_in() {
 		LoadLong(1);
 		Seagull_flying gull = Find<Seagull_flying>("SEAGULL_3.1");
-		UnityEngine.Vector3 start = gull.transform.position;
-		Run(1);
-		Assert.Equal(0, (gull.transform.position - start).magnitude);
+		Assert.True(Stays(gull));
 		Shoot("SEAGULL_1.1");
 		Assert.True(RunUntil(() => gull.number == 2, 20));
 		Assert.True(Distance(gull, gull.starttarget) < 3);
