@@ -23,6 +23,8 @@ public static class Program {
 		(7, typeof(pigeonflyonfire), "PIGEON_1.7,PIGEON_2.7,PIGEON_3.7,PIGEON_4.7,PIGEON_5.7"),
 		(8, typeof(preyscript), "DUCK_1.8,DUCK_2.8"),
 		(8, typeof(catchingpray), "EAGLE_1.8"),
+		(8, typeof(duckaspreys), "DUCK_3.8"),
+		(8, typeof(birdasprey), "DUCK_4.8"),
 		(9, typeof(attackScript), "EAGLE2.9"),
 		(9, typeof(duckaspreys), "DUCK_1.9,DUCK 2.9,DUCK_3.9"),
 		(10, typeof(attackScript), "EAGLE1.10"),

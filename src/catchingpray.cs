@@ -135,6 +135,7 @@ public class catchingpray : MonoBehaviour {
 							if (!birdcatch) {
 								myTransform.GetComponent<Animation> ().Play ("catchPrey");
 								birdcatch = true;							
+								number = 2;
 						
 								StartCoroutine (wait ());
 
@@ -146,8 +147,6 @@ public class catchingpray : MonoBehaviour {
 					}
 
 
-					// Nothing in this class sets number to 2, so this block runs only if number is
-					// changed elsewhere.
 					if (number == 2) {
 
 						//y action starttarget2 

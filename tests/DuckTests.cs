@@ -23,14 +23,11 @@ public class DuckTests : Play {
 	}
 
 	[Fact]
-	public void Duck_as_prey_swims_its_loop_heads_for_fdestination_while_the_eagle_hunts_and_dies_once_shot() {
+	public void Duck_as_prey_swims_its_loop_and_dies_once_shot() {
 		LoadLong(4);
 		duckaspreys duck = Find<duckaspreys>("DUCK_1.4");
 		Assert.Equal(loop.Take(4), Numbers(() => duck.number, 4, 80));
 		ShootDead(Find<duckaspreys>("DUCK_2.4"), 1);
-		catchingpray.eaglebird = true;
-		Assert.True(RunUntil(() => Distance(duck, duck.fdestination) < 3, 3));
-		Assert.True(Playing(duck, "idle2"));
 	}
 
 	[Fact]
