@@ -3,7 +3,8 @@ using System.Collections;
 
 /// <summary>
 /// Eagle that dives at starttarget while GUI_Controller1.dir is true. On arrival it plays
-/// "catchPrey" and sets GUI_Controller1.gameover after 3 seconds. Shooting it first stops the dive.
+/// "catchPrey" and sets GUI_Controller1.gameover after 3 seconds, unless it is shot by then.
+/// Shooting it first stops the dive.
 /// </summary>
 public class attackScript : MonoBehaviour {
 	public Transform starttarget,myTransform,player;
@@ -83,6 +84,8 @@ public class attackScript : MonoBehaviour {
 	}
 	IEnumerator gameover(){
 				yield return new WaitForSeconds(3.0f);
-		GUI_Controller1.gameover =  true;
+		if(!death){
+			GUI_Controller1.gameover =  true;
+		}
 	}
 }

@@ -184,14 +184,15 @@ public class catchingpray : MonoBehaviour {
 
 
 	/// <summary>
-	/// Sets gameover after 2 s. The wait runs even if the eagle is shot during it, because death
-	/// does not stop the coroutine.
+	/// Sets gameover after 2 s, unless the eagle has been shot by then.
 	/// </summary>
 	IEnumerator wait() {
 
 	
 		yield return new WaitForSeconds(2f);
-		GUI_Controller1.gameover = true;
+		if (!death) {
+			GUI_Controller1.gameover = true;
+		}
 	
 	
 	}

@@ -91,7 +91,7 @@ public class duck_flyaway : MonoBehaviour {
 					// This logs every frame while the duck is in flight.
 					print ("Dick");
 
-					if (number == 1) {
+					if (number == 1 || number == 4) {
 						//y action starttarget 
 						distance = (starttarget.position - transform.position).magnitude;
 						if (distance >= 3.0f) {

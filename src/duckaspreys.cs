@@ -143,14 +143,13 @@ public class duckaspreys : MonoBehaviour {
 					//y action fdestination 
 					distance = (fdestination.position - transform.position).magnitude;
 					if (distance >= 3.0f) {
-					// Once the eagle has died the duck plays its death animation and gains a
-					// Rigidbody. This repeats every frame while the duck is over 3 units from
-					// fdestination, adding another Rigidbody each time.
+					// Once the eagle has died the duck dies: the death block above counts the kill
+					// and adds the Rigidbody on the next frame.
 					if (catchingpray.eagledied) {
 					moveSpeed = 20;
 						myTransform.GetComponent<Animation> ().Play ("groundedDeath");
 						this.GetComponent<BoxCollider> ().enabled = false;
-						this.gameObject.AddComponent<Rigidbody> ();
+						death = true;
 					} else {
 						// A match on this exact object name gives a speed of 20.1. All other ducks
 						// get 20.05.

@@ -79,7 +79,7 @@ public class duckflyingonfire : MonoBehaviour {
 				
 
 				}else if(GUI_Controller1.dir){
-					if (number == 1) {
+					if (number == 1 || number == 4) {
 						//y action starttarget 
 						distance = (starttarget.position - transform.position).magnitude;
 						if (distance >= 3.0f) {

@@ -106,16 +106,15 @@ public class preyscript : MonoBehaviour
 					this.distance = (this.fdestination.position - base.transform.position).magnitude;
 					if (this.distance >= 3f)
 					{
-						// While eagledied stays set this adds a new Rigidbody every frame until
-						// the duck is within 3 units, and moveSpeed is set though the duck is no
-						// longer moved here.
+						// Once the eagle is shot the duck dies: the death block above counts the kill
+						// and adds the Rigidbody on the next frame. moveSpeed is set though the duck
+						// is no longer moved here.
 						if (catchingpray.eagledied)
 						{
-							// death is never set on this path, so the kill counter is not raised.
 							this.moveSpeed = 20f;
 							this.myTransform.GetComponent<Animation>().Play("groundedDeath");
 							base.GetComponent<BoxCollider>().enabled = false;
-							base.gameObject.AddComponent<Rigidbody>();
+							this.death = true;
 						}
 						else if (base.transform.name == "DUCK 2.9")
 						{

@@ -44,6 +44,7 @@ public class DuckTests : Play {
 		LoadLong(2);
 		duck_flyaway duck = Find<duck_flyaway>("DUCK_1.2");
 		Assert.Equal(loop.Take(4), Numbers(() => duck.number, 4, 80));
+		Assert.True(RunUntil(() => duck.number == 4, 80));
 		Shoot("DUCK_3.2");
 		Assert.Equal(new float[] { 2, 3 }, Numbers(() => duck.number, 2, 20));
 		Assert.True(RunUntil(() => Distance(duck, duck.starttarget3) < 3, 20));
@@ -54,6 +55,7 @@ public class DuckTests : Play {
 	public void Duck_flying_on_fire_flies_off_on_dir_and_counts_one_kill() {
 		LoadLong(2);
 		duckflyingonfire duck = Find<duckflyingonfire>("DUCK_2.2");
+		Assert.True(RunUntil(() => duck.number == 4, 80));
 		Shoot("DUCK_3.2");
 		Assert.Equal(new float[] { 2, 3 }, Numbers(() => duck.number, 2, 20));
 		Assert.True(RunUntil(() => Distance(duck, duck.starttarget3) < 3, 20));
